@@ -52,7 +52,7 @@ namespace WindowsFormsApplication11
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(638, 469);
             this.Controls.Add(this.yem);
             this.Name = "Form1";
