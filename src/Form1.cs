@@ -94,7 +94,7 @@ namespace WindowsFormsApplication11
                    yilan[i].Top = yilan[i - 1].Top;
                }
             // Starts at 2 because segment 1 always sits on the head after the shift above.
-            for (int i = 2; i < govde; i++)
+            for (int i = 2; i <= govde; i++)
             {
                 if(yilan[0].Left == yilan[i].Left && yilan[0].Top == yilan[i].Top)
                 {

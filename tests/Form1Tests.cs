@@ -93,5 +93,40 @@ namespace WindowsFormsApplication11.Tests
                 Assert.Equal(566, timer.Interval);
             }
         }
+
+        [Fact]
+        public void HeadOnTailShowsMessageAndGameGoesOn()
+        {
+            using (var form = Started())
+            {
+                var yem = Get<PictureBox>(form, "yem");
+                var timer = Get<Timer>(form, "timer1");
+                Key(form, Keys.Down);
+                for (int i = 0; i < 3; i++)
+                    Feed(form);
+                yem.Location = new Point(600, 0);
+                bool shown = false;
+                bool timerWhileShown = true;
+                using (var closer = new Timer { Interval = 100 })
+                {
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                        {
+                            // The message box keeps its text in a private field of its own.
+                            shown = box.GetType().GetFields(Private).Any(f => Equals(f.GetValue(box), "yandınız"));
+                            timerWhileShown = timer.Enabled;
+                            box.Close();
+                        }
+                    };
+                    closer.Start();
+                    Key(form, Keys.Up);
+                    Tick(form);
+                }
+                Assert.True(shown);
+                Assert.False(timerWhileShown);
+                Assert.True(timer.Enabled);
+            }
+        }
     }
 }
