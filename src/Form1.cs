@@ -128,9 +128,8 @@ namespace WindowsFormsApplication11
             yilan[govde] = new PictureBox();
             yilan[govde].Width = 30;
             yilan[govde].Height = 30;
-            // Color shifts from red toward blue per segment; govde above 255 would throw from
-            // FromArgb.
-            yilan[govde].BackColor = Color.FromArgb(255 - govde, 0, govde);
+            // Color shifts from red toward blue per segment.
+            yilan[govde].BackColor = Color.FromArgb(255 - Math.Min(govde, 255), 0, Math.Min(govde, 255));
             yilan[govde].Top = 120;
             yilan[govde].Left = 120;
             yilan[govde].SendToBack();

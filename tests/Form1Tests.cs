@@ -91,6 +91,9 @@ namespace WindowsFormsApplication11.Tests
                 Assert.Contains(yilan[1], form.Controls.Cast<Control>());
                 Feed(form);
                 Assert.Equal(566, timer.Interval);
+                while (Get<int>(form, "govde") < 256)
+                    Feed(form);
+                Assert.Equal(Color.Blue.ToArgb(), yilan[256].BackColor.ToArgb());
             }
         }
 
@@ -104,7 +107,7 @@ namespace WindowsFormsApplication11.Tests
                 Key(form, Keys.Down);
                 for (int i = 0; i < 3; i++)
                     Feed(form);
-                yem.Location = new Point(600, 0);
+                yem.Location = new Point(600, 0); // off the way back
                 bool shown = false;
                 bool timerWhileShown = true;
                 using (var closer = new Timer { Interval = 100 })
