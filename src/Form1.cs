@@ -86,14 +86,14 @@ namespace WindowsFormsApplication11
             }
 
             // Walk from tail to head so each segment copies its predecessor's old position before
-            // that one is overwritten; the head already moved, so segment 1 lands on the head's
-            // new cell.
+            // that one is overwritten; the head already moved, so segment 1 takes the head's cell
+            // from before this tick's step.
             for (int i = govde; i >0; i--)
             {
-                yilan[i].Left = yilan[i - 1].Left;
-                   yilan[i].Top = yilan[i - 1].Top;
+                yilan[i].Left = yilan[i - 1].Left - (i == 1 ? carpanx * 30 : 0);
+                   yilan[i].Top = yilan[i - 1].Top - (i == 1 ? carpany * 30 : 0);
                }
-            // Starts at 2 because segment 1 always sits on the head after the shift above.
+            // Starts at 2: segment 1 sits on the cell that the head has just left.
             for (int i = 2; i <= govde; i++)
             {
                 if(yilan[0].Left == yilan[i].Left && yilan[0].Top == yilan[i].Top)

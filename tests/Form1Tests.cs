@@ -104,10 +104,13 @@ namespace WindowsFormsApplication11.Tests
             {
                 var yem = Get<PictureBox>(form, "yem");
                 var timer = Get<Timer>(form, "timer1");
-                Key(form, Keys.Down);
-                for (int i = 0; i < 3; i++)
+                // Grow to five cells bent round a square, so one step left meets only the tail.
+                foreach (var key in new[] { Keys.Down, Keys.Down, Keys.Right, Keys.Up })
+                {
+                    Key(form, key);
                     Feed(form);
-                yem.Location = new Point(600, 0); // off the way back
+                }
+                yem.Location = new Point(600, 0); // off the way left
                 bool shown = false;
                 bool timerWhileShown = true;
                 using (var closer = new Timer { Interval = 100 })
@@ -123,7 +126,7 @@ namespace WindowsFormsApplication11.Tests
                         }
                     };
                     closer.Start();
-                    Key(form, Keys.Up);
+                    Key(form, Keys.Left);
                     Tick(form);
                 }
                 Assert.True(shown);
