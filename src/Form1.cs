@@ -91,8 +91,8 @@ namespace WindowsFormsApplication11
             for (int i = govde; i >0; i--)
             {
                 yilan[i].Left = yilan[i - 1].Left - (i == 1 ? carpanx * 30 : 0);
-                   yilan[i].Top = yilan[i - 1].Top - (i == 1 ? carpany * 30 : 0);
-               }
+                yilan[i].Top = yilan[i - 1].Top - (i == 1 ? carpany * 30 : 0);
+            }
             // Starts at 2: segment 1 sits on the cell that the head has just left.
             for (int i = 2; i <= govde; i++)
             {
